@@ -354,7 +354,7 @@ public class main_menu : MonoBehaviour
                     au.PlayOneShot(btn_sound, 1f);
                     main_[a].SetActive(true);
                     guns.SetActive(false);
-                    next();
+                    unlock_Gun4();
                 }
             }
             else
@@ -607,7 +607,7 @@ public class main_menu : MonoBehaviour
         notEnoughCoins.SetActive(false);
         guns.SetActive(true);
     }
-    void next()
+    void unlock_Gun4()
     {
         PlayerPrefs.SetInt("Gun4", 1);
     }
